@@ -126,11 +126,11 @@ public class EasyScrolling : MonoBehaviour
 		{
 			if(child.transform.position.y<childWithLesserX.transform.position.y)
 			{
-				childWithGreaterX = child.gameObject;
+				childWithLesserX = child.gameObject;
 			}
 			else if(child.transform.position.y>childWithGreaterX.transform.position.y)
 			{
-				childWithLesserX = child.gameObject;
+				childWithGreaterX = child.gameObject;
 			}
 		}
 		if(childWithLesserX != null && childWithGreaterX != null &&childWithLesserX != childWithGreaterX)

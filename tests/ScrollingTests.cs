@@ -99,6 +99,17 @@ public class ScrollingTests
 	}
 
 	[Fact]
+	public void AListGoingDownMeasuresItsHeightAndFollowsAVerticalDrag()
+	{
+		EasyScrolling scrolling = Content(new Rect(-2, -2, 4, 4), new Vector3(0, 0), new Vector3(0, -1), new Vector3(0, -2), new Vector3(0, -3), new Vector3(0, -4), new Vector3(0, -5));
+
+		Drag(scrolling, 0, 0, 0, 1);
+
+		Assert.Equal(6f, scrolling.ContentHeight);
+		Assert.Equal(1f, scrolling.transform.position.y);
+	}
+
+	[Fact]
 	public void GizmosDrawTheViewAndTheContent()
 	{
 		EasyScrolling scrolling = Row();
