@@ -43,6 +43,40 @@ static class Program
 		web.SendMessage("Start");
 		web.SendMessage("Update");
 		Console.WriteLine("webspace: Start and Update sent");
+
+		Sprite<EasySprite_8bit_gb>(effect => effect._Offset = 2, "_Alpha", "_Size", "_Offset2");
+		Sprite<EasySprite_Additive>(effect => effect._Alpha = 0.5f, "_Alpha");
+		Sprite<EasySprite_Clip>(effect => effect._ClipLeft = 0.25f, "_ClipLeft", "_ClipRight", "_ClipUp", "_ClipDown", "_Alpha");
+	}
+
+	/// <summary>
+	/// A sprite with the effect: Start, a slider changed and an Update, then the effect's removal
+	/// in the editor, outside play.
+	/// </summary>
+	static void Sprite<T>(Action<T> changeSlider, params string[] sent) where T : MonoBehaviour, new()
+	{
+		GameObject sprite = new GameObject(typeof(T).Name);
+		Renderer renderer = sprite.AddComponent<Renderer>();
+		T effect = sprite.AddComponent<T>();
+		sprite.SendMessage("Start");
+		Print(renderer, "Start", sent);
+		changeSlider(effect);
+		sprite.SendMessage("Update");
+		Print(renderer, "slider changed, Update", sent);
+		Application.isPlaying = false;
+		Application.isEditor = true;
+		sprite.SendMessage("OnDestroy");
+		Application.isPlaying = true;
+		Application.isEditor = false;
+		Console.WriteLine(sprite.name + ", removed in the editor: shader " + renderer.sharedMaterial.shader.name);
+	}
+
+	static void Print(Renderer renderer, string step, string[] sent)
+	{
+		string line = renderer.gameObject.name + ", " + step + ": shader " + renderer.sharedMaterial.shader.name;
+		foreach (string property in sent)
+			line += ", " + property + " " + renderer.sharedMaterial.GetFloat(property);
+		Console.WriteLine(line);
 	}
 
 	/// <summary>
