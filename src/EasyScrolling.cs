@@ -286,7 +286,7 @@ public class EasyScrolling : MonoBehaviour
 			float Constraint =  contentView.width - ClickableView.width;
 			offset.x = Mathf.MoveTowards( offset.x, Constraint,Mathf.Abs(Constraint - offset.x)*elasticityVelocity*Time.deltaTime);
 			
-			if(offset.x < Constraint)
+			if(offset.x <= Constraint + 0.1f)
 			{
 				_result.x=0;
 				offset.x=Constraint;

@@ -24,7 +24,7 @@ public class test_gui: MonoBehaviour {
         float realsizey = 320;        
         
         float scr_ratio = realsizex/realsizey;
-        float true_ratio = Screen.width/Screen.height;
+        float true_ratio = (float)Screen.width/Screen.height;
         
         guit_width= Screen.width;
         // Height keeps the 480:320 shape (ratio 1.5), so a 960-pixel-wide screen gives 640.

@@ -140,6 +140,6 @@ public class ScrollingTests
 
 		gui.SendMessage("Update");
 
-		Assert.Equal(new Rect(0, 319, 960, 640), sizing.guit.pixelInset);
+		Assert.Equal(new Rect(0, 318.5f, 960, 640), sizing.guit.pixelInset);
 	}
 }
