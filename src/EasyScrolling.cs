@@ -116,25 +116,25 @@ public class EasyScrolling : MonoBehaviour
 
 	float GetParentSizeY(GameObject gameObjectParent)
 	{
-		GameObject childWithLesserX;
-		GameObject childWithGreaterX;
-		childWithLesserX = gameObjectParent.transform.GetChild(0).gameObject;
-		childWithGreaterX = gameObjectParent.transform.GetChild(1).gameObject;
+		GameObject childWithLesserY;
+		GameObject childWithGreaterY;
+		childWithLesserY = gameObjectParent.transform.GetChild(0).gameObject;
+		childWithGreaterY = gameObjectParent.transform.GetChild(1).gameObject;
 		
 		float retorno = 0;
 		foreach(Transform child in gameObjectParent.transform)
 		{
-			if(child.transform.position.y<childWithLesserX.transform.position.y)
+			if(child.transform.position.y<childWithLesserY.transform.position.y)
 			{
-				childWithLesserX = child.gameObject;
+				childWithLesserY = child.gameObject;
 			}
-			else if(child.transform.position.y>childWithGreaterX.transform.position.y)
+			else if(child.transform.position.y>childWithGreaterY.transform.position.y)
 			{
-				childWithGreaterX = child.gameObject;
+				childWithGreaterY = child.gameObject;
 			}
 		}
-		if(childWithLesserX != null && childWithGreaterX != null &&childWithLesserX != childWithGreaterX)
-			retorno = (childWithGreaterX.transform.position.y-childWithLesserX.transform.position.y) + (childWithGreaterX.gameObject.transform.localScale.y/2 + childWithLesserX.gameObject.transform.localScale.y/2);
+		if(childWithLesserY != null && childWithGreaterY != null &&childWithLesserY != childWithGreaterY)
+			retorno = (childWithGreaterY.transform.position.y-childWithLesserY.transform.position.y) + (childWithGreaterY.gameObject.transform.localScale.y/2 + childWithLesserY.gameObject.transform.localScale.y/2);
 		Debug.Log("Parent Size: " + retorno);
 		return retorno;
 	}
